@@ -127,6 +127,8 @@ public abstract class GameTest
 		Wire(tractor.AddComponent<tractor_update>());
 		GameObject truck = Make("Truck");
 		Wire(truck.AddComponent<truck_update>());
+		GameObject exclusive = Make("Exclusive");
+		foreach (GameObject car in new[] { pickup, tractor, truck, exclusive }) car.AddComponent<garage_controls>();
 		return garage;
 	}
 }

@@ -266,11 +266,11 @@ public class Garage : MonoBehaviour {
 				}
 				//bying items
 				if (touch.phase == TouchPhase.Ended && buy_tractor_button_texture.HitTest (touch.position)){							
-						// The check uses money read earlier this frame. Buying writes 120
-						// directly, setting both pickup and tractor digits.
+						// The check uses money read earlier this frame. Adding 20 sets the tens
+						// digit: 100 becomes 120, 103 becomes 123.
 						if(money >= 10000){
 							PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 10000); //subtracting the car's price from the player's money
-							PlayerPrefs.SetInt("BoughtCar", 120);
+							PlayerPrefs.SetInt("BoughtCar", (PlayerPrefs.GetInt("BoughtCar") + 20));
 							Debug.Log("tractor bought");				
 						}else{
 							Debug.Log("not enough");
