@@ -5,6 +5,22 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	[Fact]
+	public void The_splash_fades_then_asks_for_the_main_menu()
+	{
+		GameObject logo = Make("logo");
+		GUITexture texture = logo.AddComponent<GUITexture>();
+		splash script = logo.AddComponent<splash>();
+		script.production = Make("production");
+		script.production.AddComponent<GUITexture>();
+		Frames(7.9f);
+		Assert.Null(Application.requestedLevel);
+		Assert.NotEqual(0.5f, texture.color.a);
+		Frames(0.3f);
+		Assert.Equal(1, Application.requestedLevel);
+		Assert.Equal(0.5f, texture.color.a, 3);
+	}
+
+	[Fact]
 	public void A_scripted_car_drives_until_the_stop_trigger_brakes_it()
 	{
 		move_car car = Make<move_car>("PickUp");
