@@ -119,4 +119,54 @@ public class GarageTests : GameTest
 		Frame();
 		Assert.False(garage.running_out_window.activeSelf);
 	}
+
+	[Fact]
+	public void The_tractor_panel_sells_only_an_owned_tractor()
+	{
+		PlayerPrefs.SetInt("Money", 600);
+		Garage garage = GarageScene();
+		tractor_update panel = GameObject.Find("Tractor").GetComponent<tractor_update>();
+		garage.pages = 1;
+		Frame();
+		Tap(panel.tractor_speed_button);
+		Assert.True(garage.cantbuy.activeSelf);
+		Assert.Equal(20000, PlayerPrefs.GetInt("Tractor"));
+
+		PlayerPrefs.SetInt("BoughtCar", 120);
+		Frame();
+		Tap(panel.tractor_speed_button);
+		Assert.Equal(21000, PlayerPrefs.GetInt("Tractor"));
+		Assert.Equal(100, PlayerPrefs.GetInt("Money"));
+		Frame();
+		Assert.Same(panel.speed_star_2, panel.tractor_speed_button.texture);
+	}
+
+	[Fact]
+	public void The_truck_panel_needs_the_money_and_stops_at_level_3()
+	{
+		PlayerPrefs.SetInt("Money", 600);
+		PlayerPrefs.SetInt("BoughtCar", 103);
+		PlayerPrefs.SetInt("Truck", 33100);
+		Garage garage = GarageScene();
+		truck_update panel = GameObject.Find("Truck").GetComponent<truck_update>();
+		garage.pages = 2;
+		Frame();
+		Tap(panel.truck_torque_button);
+		Assert.True(garage.no_money);
+		Assert.Equal(33100, PlayerPrefs.GetInt("Truck"));
+
+		Tap(panel.truck_speed_button, TouchPhase.Began);
+		Tap(panel.truck_speed_button);
+		Assert.Equal(600, PlayerPrefs.GetInt("Money"));
+		Assert.Equal(33100, PlayerPrefs.GetInt("Truck"));
+
+		Tap(panel.truck_speed_button, TouchPhase.Began);
+		PlayerPrefs.SetInt("Truck", 30000);
+		Frame();
+		Tap(panel.truck_speed_button);
+		Assert.Equal(31000, PlayerPrefs.GetInt("Truck"));
+		Assert.Equal(100, PlayerPrefs.GetInt("Money"));
+		Frame();
+		Assert.Same(panel.speed_star_2, panel.truck_speed_button.texture);
+	}
 }
