@@ -90,9 +90,10 @@ namespace UnityEngine
 			return !c.destroyed && c.gameObject.activeInHierarchy && (behaviour == null || behaviour.enabled);
 		}
 
-		/// <summary>Calls a method by name whatever its access, as the engine does; no-op if absent.</summary>
+		/// <summary>Calls a script's method by name whatever its access, as the engine does; no-op if absent.</summary>
 		internal static object Call(Component c, string name, object arg, bool withArg)
 		{
+			if (!(c is MonoBehaviour)) return null;
 			MethodInfo method = Find(c.GetType(), name, withArg) ?? Find(c.GetType(), name, !withArg);
 			if (method == null) return null;
 			try
@@ -132,10 +133,10 @@ namespace UnityEngine
 		/// <summary>A destroyed GameObject leaves the scene; a destroyed component leaves its object.</summary>
 		public static void Destroy(Object obj)
 		{
-			if (obj) obj.OnDestroy();
+			if (obj) obj.Unregister();
 		}
 
-		internal virtual void OnDestroy()
+		internal virtual void Unregister()
 		{
 			destroyed = true;
 		}
@@ -226,9 +227,9 @@ namespace UnityEngine
 			return Host.objects.Find(o => o.name == name && o.activeInHierarchy);
 		}
 
-		internal override void OnDestroy()
+		internal override void Unregister()
 		{
-			base.OnDestroy();
+			base.Unregister();
 			Host.objects.Remove(this);
 			foreach (Component c in components) c.destroyed = true;
 		}
@@ -259,9 +260,9 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
-		internal override void OnDestroy()
+		internal override void Unregister()
 		{
-			base.OnDestroy();
+			base.Unregister();
 			gameObject.components.Remove(this);
 		}
 

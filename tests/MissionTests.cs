@@ -68,6 +68,26 @@ public class MissionTests : GameTest
 	}
 
 	[Fact]
+	public void Steering_tips_the_body_by_the_turn_buttons_or_by_tilt()
+	{
+		Mission(1);
+		car_control car = Car("PickUp");
+		Hold(car.leftTurnButton);
+		Hold(car.leftTurnButton);
+		Assert.Equal(1000000 * 0.02f + 50, car.rigidbody.relativeTorque.z, 0);
+
+		PlayerPrefs.SetInt("Accelerometer", 1);
+		Input.acceleration = new Vector3(0.5f, 0, 0);
+		GameObject pedal = Make("Left_Pedal");
+		Make("Right_Pedal");
+		car.rigidbody.relativeTorque = new Vector3(0, 0, 0);
+		Frame();
+		Assert.Equal(-25000f, car.rigidbody.relativeTorque.z);
+		Assert.False(car.tilt.activeSelf);
+		Assert.Equal(20f, pedal.transform.position.x);
+	}
+
+	[Fact]
 	public void Running_out_of_fuel_freezes_the_game_and_the_crash_garage_button_leaves()
 	{
 		Mission(1);
