@@ -53,7 +53,7 @@ namespace UnityEngine
 			if (down) buttons.Add(name); else buttons.Remove(name);
 		}
 
-		/// <summary>One frame: Start, FixedUpdate, Update, coroutines, OnGUI, in creation order.</summary>
+		/// <summary>One frame: Start, FixedUpdate (not while time is frozen), Update, coroutines, OnGUI, in creation order.</summary>
 		public static void Step(float seconds)
 		{
 			frame++;
@@ -65,7 +65,7 @@ namespace UnityEngine
 				IEnumerator routine = Call(c, "Start", null, false) as IEnumerator;
 				if (routine != null) ((MonoBehaviour)c).StartCoroutine(routine);
 			}
-			Run("FixedUpdate");
+			if (Time.timeScale != 0) Run("FixedUpdate");
 			Run("Update");
 			foreach (Coroutine routine in coroutines.ToArray())
 			{

@@ -75,7 +75,7 @@ namespace UnityEngine
 		static float Wrap(float degrees)
 		{
 			float wrapped = degrees % 360;
-			if (wrapped < 0) wrapped += 360;
+			if (wrapped < 0) return wrapped + 360 >= 360 ? MathF.BitDecrement(360f) : wrapped + 360;
 			return wrapped >= 360 ? 0 : wrapped;
 		}
 	}

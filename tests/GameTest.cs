@@ -54,14 +54,14 @@ public abstract class GameTest
 		return component;
 	}
 
-	protected static void Frame()
+	protected static void Frame(float frame = 0.02f)
 	{
-		Host.Step(0.02f);
+		Host.Step(frame);
 	}
 
-	protected static void Frames(float seconds)
+	protected static void Frames(float seconds, float frame = 0.02f)
 	{
-		for (int i = 0; i < Math.Round(seconds / 0.02f); i++) Host.Step(0.02f);
+		for (int i = 0; i < Math.Round(seconds / frame); i++) Host.Step(frame);
 	}
 
 	/// <summary>A touch in this phase at the button's centre, then one frame.</summary>

@@ -26,19 +26,20 @@ public class PropTests : GameTest
 		bridge bridge = Make<bridge>("bridge");
 		bridge.bridge_1 = Make("bridge_1");
 		bridge.bridge_2 = Make("bridge_2");
+		const float frameTime = 1f / 60;
 		float widest = 0;
-		for (int frame = 0; frame < 120; frame++)
+		for (int frame = 0; frame < 144; frame++)
 		{
-			Frame();
+			Frame(frameTime);
 			widest = System.Math.Max(widest, bridge.bridge_1.transform.rotation.eulerAngles.z);
 		}
 		Assert.InRange(widest, 90f, 91f);
 		Assert.Equal(360 - bridge.bridge_1.transform.rotation.eulerAngles.z, bridge.bridge_2.transform.rotation.eulerAngles.z, 2);
-		Frames(2.3f);
+		Frames(2.3f, frameTime);
 		Assert.InRange(bridge.bridge_1.transform.rotation.eulerAngles.z, 350f, 360f);
-		Frames(2.5f);
+		Frames(2.5f, frameTime);
 		Assert.InRange(bridge.bridge_1.transform.rotation.eulerAngles.z, 350f, 360f);
-		Frames(1);
+		Frames(1, frameTime);
 		Assert.InRange(bridge.bridge_1.transform.rotation.eulerAngles.z, 1f, 40f);
 	}
 
