@@ -271,5 +271,9 @@ public class MissionTests : GameTest
 		Assert.Equal(54f, car.currentSpeed);
 		Assert.Equal(0.27f, Gauge("speedometer").m_value, 4);
 		Assert.Equal(54f / 70 + 1, car.audio.pitch, 4);
+		car.RightWheel.rpm = 600;
+		Frames(0.04f);
+		Assert.Equal(0.54f, Gauge("speedometer").m_value, 4);
+		Assert.Equal(108f / 70 + 1, car.audio.pitch, 4);
 	}
 }

@@ -41,6 +41,9 @@ public class PropTests : GameTest
 		Assert.InRange(bridge.bridge_1.transform.rotation.eulerAngles.z, 350f, 360f);
 		Frames(1, frameTime);
 		Assert.InRange(bridge.bridge_1.transform.rotation.eulerAngles.z, 1f, 40f);
+		Frames(7.5f);
+		Assert.InRange(bridge.bridge_1.transform.rotation.eulerAngles.z, 1f, 40f);
+		Assert.Equal(360 - bridge.bridge_1.transform.rotation.eulerAngles.z, bridge.bridge_2.transform.rotation.eulerAngles.z, 2);
 	}
 
 	[Fact]

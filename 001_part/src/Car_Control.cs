@@ -608,11 +608,12 @@ public class car_control : MonoBehaviour
 
         EngineSound();
 
-        // BackLight runs before the Jump check below, so the handbrake lamp overrides it.
+        // BackLight runs before the Jump check below, so the handbrake lamp overrides it, except
+        // below 3 km/h, where HandBrake shows the idle lamp.
         BackLight();
 
         //Controle le feu de frein du véhicule
-        if (Input.GetButton("Jump"))
+        if (Input.GetButton("Jump") && !(currentSpeed < 3 && currentSpeed > -3))
             backLightObject.renderer.material = brakeLightMaterial;
     }
 
@@ -890,8 +891,9 @@ public class car_control : MonoBehaviour
     public virtual void EngineSound()
     {
         int gear = 0;
-        // gear ends at the first ratio above the current speed, so gearRatio must not be empty.
-        for (gear = 0; gear < gearRatio.Length; gear++)
+        // gear ends at the first ratio above the current speed, or at the last ratio when none is,
+        // so gearRatio must not be empty.
+        for (gear = 0; gear < gearRatio.Length - 1; gear++)
         {
             if (gearRatio[gear] > currentSpeed)
                 break;

@@ -29,8 +29,7 @@ public class bridge : MonoBehaviour {
 		}
 		if (!(bridge_1.transform.rotation.eulerAngles.z <= 350)) {
 			count = true;
-			// Only the first half's angle is reset to 0; the second half keeps wherever it
-			// stopped.
+			// Both halves' angles are reset to 0, so neither keeps the closing step's overshoot.
 			if (!(time <= 3)) {
 				stop = 0;
 				int bridge = 0;
@@ -39,6 +38,11 @@ public class bridge : MonoBehaviour {
 				_ev0.z = bridge;
 				_qt0.eulerAngles = _ev0;
 				bridge_1.transform.rotation = _qt0;
+				var _qt1 = bridge_2.transform.rotation;
+				Vector3 _ev1 = _qt1.eulerAngles;
+				_ev1.z = bridge;
+				_qt1.eulerAngles = _ev1;
+				bridge_2.transform.rotation = _qt1;
 				time = 0;
 				count = false;
 			}

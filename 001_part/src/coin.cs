@@ -10,11 +10,13 @@ public class coin : MonoBehaviour
 	 public bool added;
 	 public int volume;
 	 /// <summary>
-	 /// The collider's grandparent must be one of the vehicles, so it needs two parent levels.
+	 /// The collider's grandparent must be one of the vehicles; a collider with fewer than two
+	 /// parent levels is not a vehicle's.
 	 /// </summary>
 	 public void OnTriggerEnter(Collider myTrigger)
         {
             //If a player vehicle touches the coin run this piece of code
+           if(myTrigger.transform.parent != null && myTrigger.transform.parent.parent != null)
            if(myTrigger.transform.parent.gameObject.transform.parent.name=="PickUp" || myTrigger.transform.parent.gameObject.transform.parent.name=="Tractor" || myTrigger.transform.parent.gameObject.transform.parent.name=="Truck")
 		  {
 
