@@ -1,6 +1,6 @@
 // Stand-in for the Chartboost ad service's rewarded-video calls (namespace ChartboostSDK). There is
 // no ad network here: caching marks a video ready at once, and showing a ready video "plays" it to
-// the end. Written from the calls in 002_part/src/watchad.cs, not from the SDK.
+// the end. Written from the calls in game/watchad.cs, not from the SDK.
 using System;
 using System.Collections.Generic;
 
