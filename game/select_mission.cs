@@ -379,7 +379,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 		{
 			// Acts on touch release (Ended), not press, so dragging off a button before lifting
 			// cancels the tap.
-			if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)back_arrow_texture).HitTest(touch.position))
+			if (touch.phase == UnityEngine.TouchPhase.Ended && back_arrow_texture.HitTest(touch.position))
 			{
 				// Ignored while a page tween runs, so one swipe cannot queue another page move.
 				if (!tween)
@@ -399,7 +399,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				backarrowInput = 0;
 			}
 			// Mirrors the back-arrow handling above, for the forward arrow.
-			if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)forward_arrow_texture).HitTest(touch.position))
+			if (touch.phase == UnityEngine.TouchPhase.Ended && forward_arrow_texture.HitTest(touch.position))
 			{
 				if (!tween)
 				{
@@ -416,7 +416,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				forwardarrowInput = 0;
 			}
 			// Leaves immediately for scene index 2, with no tween or loading bar.
-			if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)back_button_texture).HitTest(touch.position))
+			if (touch.phase == UnityEngine.TouchPhase.Ended && back_button_texture.HitTest(touch.position))
 			{
 				UnityEngine.Application.LoadLevel(2);
 			}
@@ -426,7 +426,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			// A mission can be chosen only when its PlayerPrefs key is 0, or is missing and
 			// defaults to 0. Locked missions with value 1 ignore taps.
 			if (UnityEngine.PlayerPrefs.GetInt("1") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_1_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_1_button.HitTest(touch.position))
 				{
 					// Slides the back button up one unit over one second, out of the way of the
 					// loading display.
@@ -451,7 +451,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				{
 				}
 			if (UnityEngine.PlayerPrefs.GetInt("2") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_2_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_2_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -466,7 +466,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				{
 				}
 			if (UnityEngine.PlayerPrefs.GetInt("3") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_3_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_3_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -481,7 +481,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				{
 				}
 			if (UnityEngine.PlayerPrefs.GetInt("4") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_4_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_4_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -496,7 +496,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				{
 				}
 			if (UnityEngine.PlayerPrefs.GetInt("5") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_5_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_5_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -511,7 +511,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				{
 				}
 			if (UnityEngine.PlayerPrefs.GetInt("6") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_6_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_6_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -526,7 +526,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				{
 				}
 			if (UnityEngine.PlayerPrefs.GetInt("7") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_7_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_7_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -542,7 +542,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("8") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_8_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_8_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -558,7 +558,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("9") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_9_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_9_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -574,7 +574,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("10") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_10_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_10_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -590,7 +590,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("11") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_11_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_11_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -606,7 +606,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("12") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_12_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_12_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -622,7 +622,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("13") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_13_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_13_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -638,7 +638,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("14") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_14_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_14_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -654,7 +654,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("15") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_15_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_15_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -671,7 +671,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("16") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_16_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_16_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -687,7 +687,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("17") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_17_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_17_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -703,7 +703,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("18") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_18_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_18_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -719,7 +719,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("19") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_19_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_19_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -735,7 +735,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("20") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_20_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_20_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -751,7 +751,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("21") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_21_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_21_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -767,7 +767,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("22") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_22_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_22_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -783,7 +783,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("23") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_23_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_23_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -799,7 +799,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("24") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_24_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_24_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -815,7 +815,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("25") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_25_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_25_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -831,7 +831,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("26") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_26_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_26_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -847,7 +847,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("27") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_27_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_27_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -863,7 +863,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("28") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_28_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_28_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -879,7 +879,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("29") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_29_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_29_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
@@ -895,7 +895,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 				}
 
 			if (UnityEngine.PlayerPrefs.GetInt("30") == 0)
-				if (touch.phase == UnityEngine.TouchPhase.Ended && ((UnityEngine.GUIElement)level_30_button).HitTest(touch.position))
+				if (touch.phase == UnityEngine.TouchPhase.Ended && level_30_button.HitTest(touch.position))
 				{
 					iTween.MoveAdd(back_button, new UnityEngine.Vector3(0, 1, 0), 1);
 
