@@ -32,17 +32,16 @@ public class bridge : MonoBehaviour {
 			// Both halves' angles are reset to 0, so neither keeps the closing step's overshoot.
 			if (!(time <= 3)) {
 				stop = 0;
-				int bridge = 0;
-				var _qt0 = bridge_1.transform.rotation;
-				Vector3 _ev0 = _qt0.eulerAngles;
-				_ev0.z = bridge;
-				_qt0.eulerAngles = _ev0;
-				bridge_1.transform.rotation = _qt0;
-				var _qt1 = bridge_2.transform.rotation;
-				Vector3 _ev1 = _qt1.eulerAngles;
-				_ev1.z = bridge;
-				_qt1.eulerAngles = _ev1;
-				bridge_2.transform.rotation = _qt1;
+				var rotation_1 = bridge_1.transform.rotation;
+				Vector3 angles_1 = rotation_1.eulerAngles;
+				angles_1.z = 0;
+				rotation_1.eulerAngles = angles_1;
+				bridge_1.transform.rotation = rotation_1;
+				var rotation_2 = bridge_2.transform.rotation;
+				Vector3 angles_2 = rotation_2.eulerAngles;
+				angles_2.z = 0;
+				rotation_2.eulerAngles = angles_2;
+				bridge_2.transform.rotation = rotation_2;
 				time = 0;
 				count = false;
 			}

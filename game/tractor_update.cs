@@ -86,14 +86,12 @@ public class tractor_update : MonoBehaviour
 
 	public virtual void check_touch()
 	{
-		int num = 0;
 		Touch[] touches = Input.touches;
-		int num2 = touches.Length;
 		// For each touch, a release over a button queues one upgrade, and a new touch clears that
 		// upgrade's flag.
-		for (; num < num2; num += 1)
+		for (int i = 0; i < touches.Length; i++)
 		{
-			if (touches[num].phase == TouchPhase.Ended && tractor_speed_button.HitTest(touches[num].position))
+			if (touches[i].phase == TouchPhase.Ended && tractor_speed_button.HitTest(touches[i].position))
 			{
 				// Only one upgrade can be pending at a time; a tap is ignored while another flag
 				// is set.
@@ -116,11 +114,11 @@ public class tractor_update : MonoBehaviour
 					knock.audio.Play();
 				}
 			}
-			else if (touches[num].phase == TouchPhase.Began && tractor_speed_button != null)
+			else if (touches[i].phase == TouchPhase.Began && tractor_speed_button != null)
 			{
 				tractor_speed_input = 0;
 			}
-			if (touches[num].phase == TouchPhase.Ended && tractor_torque_button.HitTest(touches[num].position))
+			if (touches[i].phase == TouchPhase.Ended && tractor_torque_button.HitTest(touches[i].position))
 			{
 				if (tractor_speed_input == 0 && tractor_suspension_input == 0 && tractor_fuel_input == 0)
 				{
@@ -138,11 +136,11 @@ public class tractor_update : MonoBehaviour
 					knock.audio.Play();
 				}
 			}
-			else if (touches[num].phase == TouchPhase.Began && tractor_torque_button != null)
+			else if (touches[i].phase == TouchPhase.Began && tractor_torque_button != null)
 			{
 				tractor_torque_input = 0;
 			}
-			if (touches[num].phase == TouchPhase.Ended && tractor_suspension_button.HitTest(touches[num].position))
+			if (touches[i].phase == TouchPhase.Ended && tractor_suspension_button.HitTest(touches[i].position))
 			{
 				if (tractor_speed_input == 0 && tractor_torque_input == 0 && tractor_fuel_input == 0)
 				{
@@ -160,11 +158,11 @@ public class tractor_update : MonoBehaviour
 					knock.audio.Play();
 				}
 			}
-			else if (touches[num].phase == TouchPhase.Began && tractor_suspension_button != null)
+			else if (touches[i].phase == TouchPhase.Began && tractor_suspension_button != null)
 			{
 				tractor_suspension_input = 0;
 			}
-			if (touches[num].phase == TouchPhase.Ended && tractor_fuel_button.HitTest(touches[num].position))
+			if (touches[i].phase == TouchPhase.Ended && tractor_fuel_button.HitTest(touches[i].position))
 			{
 				if (tractor_speed_input == 0 && tractor_torque_input == 0 && tractor_suspension_input == 0)
 				{
@@ -182,11 +180,11 @@ public class tractor_update : MonoBehaviour
 					knock.audio.Play();
 				}
 			}
-			else if (touches[num].phase == TouchPhase.Began && tractor_fuel_button != null)
+			else if (touches[i].phase == TouchPhase.Began && tractor_fuel_button != null)
 			{
 				tractor_fuel_input = 0;
 			}
-			if (touches[num].phase == TouchPhase.Ended && x_button_texture.HitTest(touches[num].position))
+			if (touches[i].phase == TouchPhase.Ended && x_button_texture.HitTest(touches[i].position))
 			{
 				// Closing the message box ignores tractor_fuel_input; only the other three flags
 				// are checked.
