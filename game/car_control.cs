@@ -137,10 +137,9 @@ public class car_control : MonoBehaviour
 
 		// The centre of mass is lowered to -0.2 on local y, which makes the body harder to tip
 		// over.
-		float x=-0.2f;								
-		Vector3 y =rigidbody.centerOfMass;
-		y.y=x;
-		rigidbody.centerOfMass = y;
+		Vector3 centre=rigidbody.centerOfMass;
+		centre.y=-0.2f;
+		rigidbody.centerOfMass=centre;
           
       }
 		if(gameObject.name=="Truck")
@@ -193,10 +192,9 @@ public class car_control : MonoBehaviour
           fuel=80.0f;
           else if((car/10)%10==3)
           fuel=100.0f;
-          float x=-0.2f;
-		  Vector3 y =rigidbody.centerOfMass;
-          y.y=x;
-		  rigidbody.centerOfMass = y;
+		  Vector3 centre=rigidbody.centerOfMass;
+          centre.y=-0.2f;
+		  rigidbody.centerOfMass=centre;
           
 
       }
@@ -252,10 +250,9 @@ public class car_control : MonoBehaviour
           else if((car/10)%10==3)
           fuel=100.0f;
 	      
-		float x=-0.2f;
-		Vector3 y=rigidbody.centerOfMass;
-		y.y=x;
-		rigidbody.centerOfMass=y;
+		Vector3 centre=rigidbody.centerOfMass;
+		centre.y=-0.2f;
+		rigidbody.centerOfMass=centre;
 
       }
 
