@@ -86,11 +86,10 @@ public class Finish : MonoBehaviour {
 		if(finish == true){
 		
 		//new level
-		int temp_string = (int.Parse(Application.loadedLevelName)) + 1;
-		string string_pass = temp_string.ToString(); //int to string
+		int next_level = int.Parse(Application.loadedLevelName) + 1;
 		// The next level's key is set to 0 for the level selector, e.g. finishing scene "7" writes
 		// key "8".
-		PlayerPrefs.SetInt( string_pass, 0); //used by level selector menu
+		PlayerPrefs.SetInt(next_level.ToString(), 0); //used by level selector menu
 			
 		level_finish.SetActive(true);
 		if(PlayerPrefs.GetInt("CurrentCar")==1){
@@ -174,14 +173,13 @@ public class Finish : MonoBehaviour {
 	/// gauge value.
 	/// </summary>
 	public  void  set_score_var (){
-		bool y = true;
 		timer += Time.deltaTime;
 		health = (int) health_gauge.m_value;
 		//cargo is a tricky one.
 		coins = Main_Game_Script.coins;
 		if(main_game_script.cargo == false){
 			cargo = 0;
-		}else if(main_game_script.cargo==y){
+		}else if(main_game_script.cargo==true){
 			cargo = main_game_script.cargo_number; //number of carrots that the player has (starts with 5 and can be increased up to 20 with coins)
 		}
 		
