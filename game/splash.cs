@@ -19,7 +19,6 @@ public class splash : MonoBehaviour
 		// never called by Unity.
 		if (once == 0)
 		{
-			GameObject gameObject = this.gameObject;
 			Hash hash = new Hash();
 			hash.Add("alpha", 10);
 			hash.Add("amount", -10);
@@ -36,32 +35,29 @@ public class splash : MonoBehaviour
 	/// </summary>
 	public virtual void finish_2()
 	{
-		GameObject gameObject = production;
 		Hash hash = new Hash();
 		hash.Add("alpha", 10);
 		hash.Add("amount", 10);
 		hash.Add("time", 2);
 		hash.Add("onComplete", "szed_ki");
-		iTween.FadeFrom(gameObject, hash);
+		iTween.FadeFrom(production, hash);
 		szed_ki();
 	}
 
 	public virtual void szed_ki()
 	{
 		Debug.Log("gata");
-		GameObject gameObject = production;
 		Hash hash = new Hash();
 		hash.Add("alpha", -5);
 		hash.Add("amount", 10);
 		hash.Add("time", 5);
-		iTween.FadeFrom(gameObject, hash);
-		GameObject gameObject2 = this.gameObject;
+		iTween.FadeFrom(production, hash);
 		Hash hash2 = new Hash();
 		hash2.Add("alpha", -5);
 		hash2.Add("amount", 10);
 		hash2.Add("time", 5);
 		hash2.Add("onComplete", "finish_gata");
-		iTween.FadeFrom(gameObject2, hash2);
+		iTween.FadeFrom(gameObject, hash2);
 	}
 
 	/// <summary>
