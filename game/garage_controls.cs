@@ -54,12 +54,11 @@ public class garage_controls : MonoBehaviour
 	public virtual void slide_back()
 	{
 		string[] cars = { "PickUp", "Tractor", "Truck", "Exclusive" };
-		GameObject gameObject = GameObject.Find(cars[script.pages]);
 		Hash hash = new Hash();
 		hash.Add("y", 1);
 		hash.Add("speed", 2);
 		hash.Add("onComplete", "gata");
-		iTween.MoveAdd(gameObject, hash);
+		iTween.MoveAdd(GameObject.Find(cars[script.pages]), hash);
 	}
 
 	public virtual void gata()

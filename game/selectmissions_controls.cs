@@ -36,44 +36,40 @@ public class selectmissions_controls : MonoBehaviour
 		}
 		if (script.pages == 1)
 		{
-			GameObject gameObject = GameObject.Find("Page_2");
 			Hash hash = new Hash();
 			hash.Add("y", 1);
 			hash.Add("speed", 2);
 			hash.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject, hash);
+			iTween.MoveAdd(GameObject.Find("Page_2"), hash);
 			Debug.Log("tractor is back");
 		}
 		if (script.pages == 2)
 		{
-			GameObject gameObject2 = GameObject.Find("Page_3");
-			Hash hash2 = new Hash();
-			hash2.Add("y", 1);
-			hash2.Add("speed", 2);
-			hash2.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject2, hash2);
+			Hash hash = new Hash();
+			hash.Add("y", 1);
+			hash.Add("speed", 2);
+			hash.Add("onComplete", "gata");
+			iTween.MoveAdd(GameObject.Find("Page_3"), hash);
 			Debug.Log("truck is back");
 		}
 		if (script.pages == 3)
 		{
-			GameObject gameObject3 = GameObject.Find("Page_4");
-			Hash hash3 = new Hash();
-			hash3.Add("y", 1);
-			hash3.Add("speed", 2);
-			hash3.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject3, hash3);
+			Hash hash = new Hash();
+			hash.Add("y", 1);
+			hash.Add("speed", 2);
+			hash.Add("onComplete", "gata");
+			iTween.MoveAdd(GameObject.Find("Page_4"), hash);
 			Debug.Log("pick is back");
 		}
 		// Reaching 4 wraps round to Page_1 and resets pages to 0, so pages stays in 0..3 after a
 		// forward step.
 		if (script.pages == 4 || script.pages == 0)
 		{
-			GameObject gameObject4 = GameObject.Find("Page_1");
-			Hash hash4 = new Hash();
-			hash4.Add("y", 1);
-			hash4.Add("speed", 2);
-			hash4.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject4, hash4);
+			Hash hash = new Hash();
+			hash.Add("y", 1);
+			hash.Add("speed", 2);
+			hash.Add("onComplete", "gata");
+			iTween.MoveAdd(GameObject.Find("Page_1"), hash);
 			Debug.Log("pick is back");
 			script.pages = 0;
 		}
@@ -95,42 +91,38 @@ public class selectmissions_controls : MonoBehaviour
 		}
 		if (script.pages == 0)
 		{
-			GameObject gameObject = GameObject.Find("Page_1");
 			Hash hash = new Hash();
 			hash.Add("y", 1);
 			hash.Add("speed", 2);
 			hash.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject, hash);
+			iTween.MoveAdd(GameObject.Find("Page_1"), hash);
 			Debug.Log("tractor is back");
 		}
 		if (script.pages == 1)
 		{
-			GameObject gameObject2 = GameObject.Find("Page_2");
-			Hash hash2 = new Hash();
-			hash2.Add("y", 1);
-			hash2.Add("speed", 2);
-			hash2.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject2, hash2);
+			Hash hash = new Hash();
+			hash.Add("y", 1);
+			hash.Add("speed", 2);
+			hash.Add("onComplete", "gata");
+			iTween.MoveAdd(GameObject.Find("Page_2"), hash);
 			Debug.Log("tractor is back");
 		}
 		if (script.pages == 2)
 		{
-			GameObject gameObject3 = GameObject.Find("Page_3");
-			Hash hash3 = new Hash();
-			hash3.Add("y", 1);
-			hash3.Add("speed", 2);
-			hash3.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject3, hash3);
+			Hash hash = new Hash();
+			hash.Add("y", 1);
+			hash.Add("speed", 2);
+			hash.Add("onComplete", "gata");
+			iTween.MoveAdd(GameObject.Find("Page_3"), hash);
 			Debug.Log("truck is back");
 		}
 		if (script.pages == 3)
 		{
-			GameObject gameObject4 = GameObject.Find("Page_4");
-			Hash hash4 = new Hash();
-			hash4.Add("y", 1);
-			hash4.Add("speed", 2);
-			hash4.Add("onComplete", "gata");
-			iTween.MoveAdd(gameObject4, hash4);
+			Hash hash = new Hash();
+			hash.Add("y", 1);
+			hash.Add("speed", 2);
+			hash.Add("onComplete", "gata");
+			iTween.MoveAdd(GameObject.Find("Page_4"), hash);
 			Debug.Log("pick is back");
 		}
 	}
