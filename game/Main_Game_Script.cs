@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -54,7 +53,7 @@ public class Main_Game_Script : MonoBehaviour
 		{
 			this.song.SetActive(false);
 		}
-		Debug.Log(RuntimeServices.op_Addition("Current car", PlayerPrefs.GetInt("CurrentCar")));
+		Debug.Log("Current car" + PlayerPrefs.GetInt("CurrentCar"));
 		int index = 0;
 		while(index < Input.touches.Length){
 			Touch touch = Input.touches[index];
