@@ -326,23 +326,23 @@ public class Garage : MonoBehaviour {
 			// onComplete when the move ends.
 			tween = true; //arrow button doesn't work anymore
 			if(pages==1){ //to make sure that each car is swiped to the front of the scene
-				GameObject thingName = GameObject.Find("Tractor"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				GameObject shown_car = GameObject.Find("Tractor"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
 				// "speed" makes the duration follow distance: moving 1 unit down at speed 2.
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2, "onComplete","finish"));
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2, "onComplete","finish"));
 				forwardarrowInput=0;
 				if(PlayerPrefs.GetInt("BoughtCar") == 2){ //if the player has a tractor and swipes to the next picture,this one will be set to be current car (in case he doesn't use the back arrows to choose the tractor)
 					PlayerPrefs.SetInt("CurrentCar", 3);
 				}
 			}
 			if(pages==0){
-				GameObject thingName = GameObject.Find("PickUp"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2,  "onComplete","finish"));
+				GameObject shown_car = GameObject.Find("PickUp"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2,  "onComplete","finish"));
 				forwardarrowInput=0;
 				PlayerPrefs.SetInt("CurrentCar", 2);
 			}
 			if(pages==2){
-				GameObject thingName = GameObject.Find("Truck"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2,  "onComplete","finish"));
+				GameObject shown_car = GameObject.Find("Truck"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2,  "onComplete","finish"));
 				forwardarrowInput=0;
 				if(PlayerPrefs.GetInt("BoughtCar") == 1){
 					PlayerPrefs.SetInt("CurrentCar", 1);
@@ -353,8 +353,8 @@ public class Garage : MonoBehaviour {
 				}
 			}
 			if(pages==3){
-				GameObject thingName = GameObject.Find("Exclusive"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2,  "onComplete","finish"));
+				GameObject shown_car = GameObject.Find("Exclusive"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2,  "onComplete","finish"));
 				forwardarrowInput=0;
 				PlayerPrefs.SetInt("CurrentCar", 1);
 			}
@@ -363,23 +363,23 @@ public class Garage : MonoBehaviour {
 		if(backarrowInput==1){	
 			tween = true; //arrow button doesn't work anymore
 			if(pages==0){
-				GameObject thingName = GameObject.Find("PickUp"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2, "onComplete","finish_back"));
+				GameObject shown_car = GameObject.Find("PickUp"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2, "onComplete","finish_back"));
 				backarrowInput=0;
 			}
 			if(pages==1){
-				GameObject thingName = GameObject.Find("Tractor"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2,  "onComplete","finish_back"));
+				GameObject shown_car = GameObject.Find("Tractor"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2,  "onComplete","finish_back"));
 				backarrowInput=0;
 			}
 			if(pages==2){
-				GameObject thingName = GameObject.Find("Truck"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2,  "onComplete","finish_back"));
+				GameObject shown_car = GameObject.Find("Truck"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2,  "onComplete","finish_back"));
 				backarrowInput=0;
 			}
 			if(pages==3){
-				GameObject thingName = GameObject.Find("Exclusive"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
-				iTween.MoveAdd(thingName, iTween.Hash("y", -1,"speed",2, "onComplete","finish_back"));
+				GameObject shown_car = GameObject.Find("Exclusive"); //'easing' the trailer away and the truck to the front of the scene with a cool effect
+				iTween.MoveAdd(shown_car, iTween.Hash("y", -1,"speed",2, "onComplete","finish_back"));
 				backarrowInput=0;
 			}
 		}
