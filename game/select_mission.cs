@@ -918,11 +918,9 @@ public class select_mission : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void check_input()
 	{
-		// This local shadows the field, so each test below reads as "this.gata is true".
-		bool gata = true;
 		// Every level test is checked in turn, not as else-if. If several flags are set, each one
 		// adds to timer and requests its own scene in the same call.
-		if (level_1 == 1 && this.gata == gata)
+		if (level_1 == 1 && gata)
 		{
 			// Grows by frame time for each set flag on each call.
 			timer += UnityEngine.Time.deltaTime;
@@ -935,7 +933,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_2 == 1 && this.gata == gata)
+		if (level_2 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -943,7 +941,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_3 == 1 && this.gata == gata)
+		if (level_3 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -951,7 +949,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_4 == 1 && this.gata == gata)
+		if (level_4 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -959,7 +957,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_5 == 1 && this.gata == gata)
+		if (level_5 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -967,7 +965,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_6 == 1 && this.gata == gata)
+		if (level_6 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -975,7 +973,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_7 == 1 && this.gata == gata)
+		if (level_7 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -983,7 +981,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_8 == 1 && this.gata == gata)
+		if (level_8 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -991,7 +989,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_9 == 1 && this.gata == gata)
+		if (level_9 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -999,7 +997,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_10 == 1 && this.gata == gata)
+		if (level_10 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1007,7 +1005,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_11 == 1 && this.gata == gata)
+		if (level_11 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1015,7 +1013,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_12 == 1 && this.gata == gata)
+		if (level_12 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1023,7 +1021,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_13 == 1 && this.gata == gata)
+		if (level_13 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1031,7 +1029,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_14 == 1 && this.gata == gata)
+		if (level_14 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1039,7 +1037,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_15 == 1 && this.gata == gata)
+		if (level_15 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1047,7 +1045,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_16 == 1 && this.gata == gata)
+		if (level_16 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1055,7 +1053,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_17 == 1 && this.gata == gata)
+		if (level_17 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1063,7 +1061,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_18 == 1 && this.gata == gata)
+		if (level_18 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1071,7 +1069,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_19 == 1 && this.gata == gata)
+		if (level_19 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1079,7 +1077,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_20 == 1 && this.gata == gata)
+		if (level_20 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1087,7 +1085,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_21 == 1 && this.gata == gata)
+		if (level_21 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1095,7 +1093,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_22 == 1 && this.gata == gata)
+		if (level_22 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1103,7 +1101,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_23 == 1 && this.gata == gata)
+		if (level_23 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1111,7 +1109,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_24 == 1 && this.gata == gata)
+		if (level_24 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1119,7 +1117,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_25 == 1 && this.gata == gata)
+		if (level_25 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1127,7 +1125,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_26 == 1 && this.gata == gata)
+		if (level_26 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1135,7 +1133,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_27 == 1 && this.gata == gata)
+		if (level_27 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1143,7 +1141,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_28 == 1 && this.gata == gata)
+		if (level_28 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1151,7 +1149,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_29 == 1 && this.gata == gata)
+		if (level_29 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
@@ -1159,7 +1157,7 @@ public class select_mission : UnityEngine.MonoBehaviour
 			}
 		}
 
-		if (level_30 == 1 && this.gata == gata)
+		if (level_30 == 1 && gata)
 		{
 			timer += UnityEngine.Time.deltaTime;
 			if (!(this.loading_bar.barDisplay < 1)) {
